@@ -29,11 +29,11 @@ namespace SicMenuFE {
         }
 
         private int Map_L(int x) {
-            return (((x) % 0x4000) >> 8) & 0xFF;
+            return ((x % 0x4000) >> 8) & 0xFF;
         }
 
         private int Map_H(int x) {
-            return ((x) / 0x4000);
+            return x / 0x4000;
         }
 
         /// <summary>
