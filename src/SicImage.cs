@@ -76,8 +76,7 @@ namespace SicMenuFE {
                 // A missing file or invalid path gives a size of 0 instead of an exception.
                 try
                 {
-                    FileInfo f = new FileInfo(filename);
-                    size = f.Length;
+                    size = new FileInfo(filename).Length;
                 }
                 catch (Exception)
                 {
