@@ -42,11 +42,11 @@ namespace SicMenuFE {
         /// </summary>
         public long TotalBytes {
             get {
-                long b = 0;
+                long total = 0;
                 foreach (SicImageItem itm in items) {
-                    b += itm.Size;
+                    total += itm.Size;
                 }
-                return b;
+                return total;
             }
         }
     }
